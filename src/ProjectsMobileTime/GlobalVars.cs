@@ -1,0 +1,7 @@
+namespace ProjectsMobileTime
+{
+    public static class GlobalVars
+    {
+        public static string RootSetting;
+    }
+}
