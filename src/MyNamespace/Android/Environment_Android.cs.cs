@@ -2,6 +2,8 @@ using System;
 using ProjectsMobileTime;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(MyNamespace.Android.Environment_Android))]
+
 namespace MyNamespace.Android
 {
     public class Environment_Android : IEnvironment
