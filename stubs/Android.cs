@@ -44,7 +44,7 @@ namespace Android.Net
 }
 namespace Android.OS
 {
-    public enum BuildVersionCodes { }
+    public enum BuildVersionCodes { Froyo = 8 }
     public class Build { public class VERSION { public static BuildVersionCodes SdkInt = (BuildVersionCodes)29; } }
     public class Bundle { }
 }

@@ -17,7 +17,7 @@ namespace MyNamespace.Android
         {
             // API level 8 is the lowest that exposes the night-mode bits of UiMode, so older
             // devices always report Light.
-            if ((int)global::Android.OS.Build.VERSION.SdkInt >= 8)
+            if (global::Android.OS.Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.Froyo)
             {
                 var uiModeFlags = Plugin.CurrentActivity.CrossCurrentActivity.Current.AppContext.Resources.Configuration.UiMode & global::Android.Content.Res.UiMode.NightMask;
                 // Only NightNo and NightYes map to a theme; NightUndefined or any other masked
